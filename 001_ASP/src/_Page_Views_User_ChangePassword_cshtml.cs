@@ -1,5 +1,8 @@
 namespace ASP {
-public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.User.UserModel> {
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+[System.Web.WebPages.PageVirtualPathAttribute("~/Views/User/ChangePassword.cshtml")]
+public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.User.UserModel> {
     public _Page_Views_User_ChangePassword_cshtml() {
     }
     protected global_asax ApplicationInstance {
@@ -10,8 +13,8 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
     public override void Execute() {
         // Breadcrumbs and title are set on the model rather than written here, so the layout can
         // render them.
-        Model.BredCrums = new System.Collections.Generic.List<string>() {HC.Web.Common.Localizer.T(Html, "add-user", "MyAccount"), HC.Web.Common.Localizer.T(Html, "add-user", "Quick-Link1-ChangePassword")};
-        Model.Title = HC.Web.Common.Localizer.T(Html, "add-user", "Quick-Link1-ChangePassword");
+        Model.BredCrums = new System.Collections.Generic.List<string>() {BRARENEX.Web.Common.Localizer.T(Html, "add-user", "MyAccount"), BRARENEX.Web.Common.Localizer.T(Html, "add-user", "Quick-Link1-ChangePassword")};
+        Model.Title = BRARENEX.Web.Common.Localizer.T(Html, "add-user", "Quick-Link1-ChangePassword");
         // The form posts by Ajax and the response replaces the inner HTML of the element with id
         // ChangePassword, the wrapper written just below. The loading indicator is switched on
         // when the request begins and off when it completes.
@@ -43,20 +46,20 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
             // The status box is hidden here and shown only by the script below, when the password
             // has expired or a warning is requested.
             if (ViewBag.IsPasswordExpired != null && ViewBag.IsPasswordExpired == true) {
-                Write(HC.Web.Common.Localizer.T(Html, "setting", "PasswordResetMsgExpiredMsg"));
+                Write(BRARENEX.Web.Common.Localizer.T(Html, "setting", "PasswordResetMsgExpiredMsg"));
             }
             else {
-                Write(HC.Web.Common.Localizer.T(Html, "setting", "PasswordResetMsgWarningMsg"));
+                Write(BRARENEX.Web.Common.Localizer.T(Html, "setting", "PasswordResetMsgWarningMsg"));
                 // Exactly one of the two branches can match: more than one day uses the plural
                 // text and exactly one uses the singular. For zero or null days only the general
                 // warning text appears.
                 if (ViewBag.WarningDays != null && ViewBag.WarningDays > 1) {
                     Write(ViewBag.WarningDays);
-                    Write(HC.Web.Common.Localizer.T(Html, "setting", "PasswordResetDays"));
+                    Write(BRARENEX.Web.Common.Localizer.T(Html, "setting", "PasswordResetDays"));
                 }
                 if (ViewBag.WarningDays != null && ViewBag.WarningDays == 1) {
                     Write(ViewBag.WarningDays);
-                    Write(HC.Web.Common.Localizer.T(Html, "setting", "PasswordResetDay"));
+                    Write(BRARENEX.Web.Common.Localizer.T(Html, "setting", "PasswordResetDay"));
                 }
             }
             WriteLiteral("\r\n            </p>\r\n        </div>\r\n");
@@ -69,11 +72,11 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
                 WriteLiteral(" class=\"col-sm-12\"");
                 WriteLiteral(">\r\n");
                 WriteLiteral("                    ");
-                Write(HC.Web.Common.Localizer.T(Html, "add-user", "SetPasswordHelp"));
+                Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "SetPasswordHelp"));
                 WriteLiteral("&nbsp;\r\n                </div>\r\n            </div>\r\n");
             }
             WriteLiteral("        <br />\r\n");
-            HC.Web.Common.Localizer.T(Html, "change-password", "ChangePassword");
+            BRARENEX.Web.Common.Localizer.T(Html, "change-password", "ChangePassword");
             // UserId and UserName travel as hidden fields so the Ajax post knows which account to
             // update; the login name row only displays the name.
             Write(Html.HiddenFor(m => m.UserId));
@@ -81,8 +84,8 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
             // Both password fields are blanked before the editors render, so a value posted back
             // on a failed save is never written into the form again.
             Model.ConfirmPassword = Model.Password = "";
-            Write(SharedHelpers.RenderFormRow(HC.Web.Common.Localizer.T(Html, "change-password", "LoginName"), HC.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.UserName, "")));
-            Write(SharedHelpers.RenderFormRow(HC.Web.Common.Localizer.T(Html, "change-password", "NewPassword"), Html.EditorFor(model => model.Password, new {
+            Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "change-password", "LoginName"), BRARENEX.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.UserName, "")));
+            Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "change-password", "NewPassword"), Html.EditorFor(model => model.Password, new {
                 @class = "form-control mandatory", 
                 autocomplete = true
             }), Html.ValidationMessageFor(model => model.Password), true));
@@ -94,7 +97,7 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
             // fill both New Password and Confirm Password.
             Write(SharedHelpers.RenderGenratePasssword("changepassword", "Password", "ConfirmPassword"));
             WriteLiteral("\r\n        </div>\r\n");
-            Write(SharedHelpers.RenderFormRow(HC.Web.Common.Localizer.T(Html, "change-password", "ConfirmPassword"), Html.EditorFor(model => model.ConfirmPassword, new {
+            Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "change-password", "ConfirmPassword"), Html.EditorFor(model => model.ConfirmPassword, new {
                 @class = "form-control mandatory"
             }), Html.ValidationMessageFor(model => model.ConfirmPassword), true));
             if (ViewBag.ShowSendEmail != null && ViewBag.ShowSendEmail == true) {
@@ -104,7 +107,7 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
                 WriteLiteral(" class=\"col-sm-4 control-label\"");
                 WriteLiteral(">\r\n");
                 WriteLiteral("                    ");
-                Write(HC.Web.Common.Localizer.T(Html, "add-user", "EmailNewPassword"));
+                Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "EmailNewPassword"));
                 WriteLiteral("\r\n                </label>\r\n                <div");
                 WriteLiteral(" class=\"col-sm-8\"");
                 WriteLiteral(">\r\n                    <div");
@@ -118,7 +121,7 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
                 WriteLiteral(" class=\"help-block m-b-none \"");
                 WriteLiteral(">\r\n");
                 WriteLiteral("                        ");
-                Write(HC.Web.Common.Localizer.T(Html, "add-user", "EmailNewPasswordHelp"));
+                Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "EmailNewPasswordHelp"));
                 WriteLiteral("\r\n                    </span>\r\n                </div>\r\n\r\n\r\n            </div>\r\n");
             }
             WriteLiteral("        <div");
@@ -134,7 +137,7 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
             WriteLiteral("><i");
             WriteLiteral(" class=\"fa fa-floppy-o\"");
             WriteLiteral("></i>&nbsp;&nbsp;");
-            Write(HC.Web.Common.Localizer.T(Html, "add-message", "Save"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-message", "Save"));
             WriteLiteral("</button>\r\n                <button");
             WriteLiteral(" type=\"button\"");
             WriteLiteral(" id=\"ChangePasswordClose\"");

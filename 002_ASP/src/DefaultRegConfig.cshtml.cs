@@ -1,6 +1,6 @@
 namespace ASP
 {
-    using HC.Web.Models.Skype;
+    using BRARENEX.Web.Models.Skype;
 }
 #pragma warning disable 1591
 
@@ -12,10 +12,9 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
-    using HC.Web;
-    using HC.Web.Models.Skype;
+    using BRARENEX.Web;
+    using BRARENEX.Web.Models.Skype;
     
     #line 3 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
     
@@ -23,61 +22,51 @@ namespace ASP
     #line hidden
     
     #line 9 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using DevExpress.Web.Mvc;
     
     #line default
     #line hidden
     
     #line 12 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core;
     
     #line default
     #line hidden
     
     #line 13 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core.Files;
     
     #line default
     #line hidden
     
     #line 14 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core.Files.Base;
     
     #line default
     #line hidden
     
     #line 15 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core.HTML;
     
     #line default
     #line hidden
     
     #line 16 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core.Model;
     
     #line default
     #line hidden
     
     #line 17 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core.Model.Base;
     
     #line default
     #line hidden
     
     #line 18 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core.RequestHandler;
     
     #line default
     #line hidden
     
     #line 19 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using HC.Core.RequestHandler.Base;
     
     #line default
     #line hidden
     
     #line 21 "..\..\Views\Organizations\DefaultRegConfig.cshtml"
-    using WebSiteConstant;
     
     #line default
     #line hidden
@@ -86,7 +75,8 @@ namespace ASP
     /// Razor view for the default registration settings page, typed to ProfileDefaultModel; Model
     /// must be non-null because Execute reads its members before writing any output.
     /// </summary>
-    public class _Page_Views_Organizations_DefaultRegConfig_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Skype.ProfileDefaultModel>
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Organizations/DefaultRegConfig.cshtml")]
+    public class _Page_Views_Organizations_DefaultRegConfig_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Skype.ProfileDefaultModel>
     {
         public _Page_Views_Organizations_DefaultRegConfig_cshtml()
         {

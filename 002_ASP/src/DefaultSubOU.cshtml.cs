@@ -6,7 +6,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -15,16 +14,13 @@ namespace ASP {
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Skype;
-    using BRARENEX.Web.Resources;
     
     #line 3 "..\..\Views\Organizations\DefaultSubOU.cshtml"
-    using Resources;
     
     #line default
     #line hidden
     
     #line 1 "..\..\Views\Organizations\DefaultSubOU.cshtml"
-    using StructureMap;
     
     #line default
     #line hidden
@@ -416,7 +412,7 @@ WriteLiteral("</button>\r\n        </div>\r\n    </div>\r\n");
             
             #line default
             #line hidden
-WriteLiteral("\r\n<script>\r\n    $(document).ready(function () {\r\n        function ResetOU(container) {\r\n" +
+WriteLiteral("\r\n<script>\r\n        function ResetOU(container) {\r\n" +
 "            $(\'#\' + container).text(\'OU=\' + \'");
 
             
@@ -435,7 +431,7 @@ WriteLiteral("\');\r\n            $(\'#\' + container).val(\'OU=\' + \'");
             
             #line default
             #line hidden
-WriteLiteral("\');\r\n        }\r\n    });\r\n\r\n</script>");
+WriteLiteral("\');\r\n        }\r\n\r\n</script>");
 
         }
     }

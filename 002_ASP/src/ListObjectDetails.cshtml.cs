@@ -7,7 +7,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -22,16 +21,13 @@ namespace ASP {
     #line default
     #line hidden
     using BRARENEX.Web.Models.Skype;
-    using BRARENEX.Web.Resources;
     
     #line 3 "..\..\Views\Organizations\ListObjectDetails.cshtml"
-    using Resources;
     
     #line default
     #line hidden
     
     #line 1 "..\..\Views\Organizations\ListObjectDetails.cshtml"
-    using StructureMap;
     
     #line default
     #line hidden

@@ -7,9 +7,10 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
 
-    public class _Page_Views_CResource_DefaultCResourceSettings_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.CResource.DefaultCResourceModel>
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/CResource/DefaultCResourceSettings.cshtml")]
+    public class _Page_Views_CResource_DefaultCResourceSettings_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.CResource.DefaultCResourceModel>
     {
         public _Page_Views_CResource_DefaultCResourceSettings_cshtml()
         {

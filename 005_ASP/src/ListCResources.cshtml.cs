@@ -7,9 +7,10 @@ namespace ASP
     using System.Linq;
     using System.Web.Mvc;
     using System.Web.Mvc.Html;
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
 
-    public class _Page_Views_CResource_ListCResources_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.CResource.CResourcesModel>
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/CResource/ListCResources.cshtml")]
+    public class _Page_Views_CResource_ListCResources_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.CResource.CResourcesModel>
     {
         public _Page_Views_CResource_ListCResources_cshtml()
         {
@@ -55,21 +56,21 @@ WriteLiteral("\r\n\r\n");
 // The IsPrimary column carries the row key that the client edit, delete and double-click handlers
 // act on. PostbackUrl points back to this action, so paging and sorting reuse the refreshRow and
 // CurrentPage branching above.
-Write(Html.Partial(gridType, new HC.Web.Models.Shared.GridModel
+Write(Html.Partial(gridType, new BRARENEX.Web.Models.Shared.GridModel
 
 {
-    Columns = new List<HC.Web.Models.Shared.GridColumns>()
+    Columns = new List<BRARENEX.Web.Models.Shared.GridColumns>()
     { 
-        new HC.Web.Models.Shared.GridColumns(){ IsPrimary = true, ColName = "CompositeResourceId",DataCols="CompositeResourceId" },
-        new HC.Web.Models.Shared.GridColumns() { DisplayName =Localizer.T(Html, "cres-mgr", "DisplayName"), ColName = "DisplayNameToShow", ColumnType = HC.Web.Models.Shared.ColumnTypes.EditText},
-        new HC.Web.Models.Shared.GridColumns() { DisplayName = Localizer.T(Html, "cres-mgr", "HostingService"), ColName = "CategoryDisplayName", ColumnType = HC.Web.Models.Shared.ColumnTypes.EditText,ColClass=HC.Web.Common.Enums.ScreenResolution.ExtraSmall},
-        new HC.Web.Models.Shared.GridColumns() { DisplayName = Localizer.T(Html, "cres-mgr", "PrimaryResource"), ColName = "PrimaryResource", ColumnType = HC.Web.Models.Shared.ColumnTypes.EditText}
+        new BRARENEX.Web.Models.Shared.GridColumns(){ IsPrimary = true, ColName = "CompositeResourceId",DataCols="CompositeResourceId" },
+        new BRARENEX.Web.Models.Shared.GridColumns() { DisplayName =Localizer.T(Html, "cres-mgr", "DisplayName"), ColName = "DisplayNameToShow", ColumnType = BRARENEX.Web.Models.Shared.ColumnTypes.EditText},
+        new BRARENEX.Web.Models.Shared.GridColumns() { DisplayName = Localizer.T(Html, "cres-mgr", "HostingService"), ColName = "CategoryDisplayName", ColumnType = BRARENEX.Web.Models.Shared.ColumnTypes.EditText,ColClass=BRARENEX.Web.Common.Enums.ScreenResolution.ExtraSmall},
+        new BRARENEX.Web.Models.Shared.GridColumns() { DisplayName = Localizer.T(Html, "cres-mgr", "PrimaryResource"), ColName = "PrimaryResource", ColumnType = BRARENEX.Web.Models.Shared.ColumnTypes.EditText}
     },
     Data =new List<Object>(Model.CompositeResources),
     PostbackUrl = Url.Action("ListCResources", "CResource"),//On refresh grid
     RowDbClick = "CResource.ShowDetails(this); ",
     NoRecordMessage = Localizer.T(Html, "cres-mgr", "NoRecordFound"),
-    Pages = new HC.Web.Models.Shared.GridPages()
+    Pages = new BRARENEX.Web.Models.Shared.GridPages()
     {
         TotalRecords = Model.TotalRecords,
         CurPage = Model.CurrentPage,
@@ -77,16 +78,16 @@ Write(Html.Partial(gridType, new HC.Web.Models.Shared.GridModel
     },
     CurSortField = Model.SortBy,
     CurSortOrder = Model.SortOrder,
-    Buttons = new List<HC.Web.Models.Shared.ButtonModel>()
+    Buttons = new List<BRARENEX.Web.Models.Shared.ButtonModel>()
     {
-        new HC.Web.Models.Shared.ButtonModel(){
+        new BRARENEX.Web.Models.Shared.ButtonModel(){
             // These names and Onclick handlers must match the client-side CResource functions.
             Name = "btnEditCRes",
             DisplayText = Localizer.T(Html, "cres-mgr", "EditCRes"),
             Onclick = "CResource.Edit(this);",
             Image="edit.png"
         },
-        new HC.Web.Models.Shared.ButtonModel(){
+        new BRARENEX.Web.Models.Shared.ButtonModel(){
             Name = "btnDelCRes",
             DisplayText = Localizer.T(Html, "cres-mgr", "DeleteCRes"),
             Onclick = "CResource.Delete(this);",

@@ -4,6 +4,7 @@ namespace ASP {
     using System.Web.Mvc.Html;
     
     
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/EmailTemplate/ConfigureMultiSelectList.cshtml")]
     public class _Page_Views_EmailTemplate_ConfigureMultiSelectList_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.MailSettings.AdvanceMailSettingsModel> {
         
         

@@ -10,25 +10,20 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.SessionState;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Web.WebPages.Html;
-    using HC.Web;
-    using HC.Web.Common;
-    using HC.Web.Controllers;
-    using HC.Web.Models.Account;
-    using HC.Web.Models.Setting;
-    using HC.Web.Models.Setting.UserManagement;
-    using HC.Web.Models.Setting.VendorManagement;
-    using HC.Web.Models.Home;
+    using BRARENEX.Web;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Controllers;
+    using BRARENEX.Web.Models.Setting;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ControlServer/ManageGeneralOperationPartial.cshtml")]
-    public partial class _Page_Views_ControlServer_ManageGeneralOperationPartial_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.ControlServer.ControlServersConfiguredOperationsModel>
+    public partial class _Page_Views_ControlServer_ManageGeneralOperationPartial_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ControlServer.ControlServersConfiguredOperationsModel>
     {
         public _Page_Views_ControlServer_ManageGeneralOperationPartial_cshtml()
         {
@@ -483,9 +478,9 @@ WriteLiteral("].Interval\">\r\n");
 
                                             var intervalHours = interValValue / 60;
 
-                                            if ((intervalHours == 0 || intervalHours > 1) && interValValue >= 60)
+                                            if ((intervalHours == 1 || intervalHours > 1) && interValValue >= 60)
                                             {
-                                                    if (intervalHours == 0)
+                                                    if (intervalHours == 1)
                                                     {
 
             

@@ -15,7 +15,6 @@ namespace ASP
     
     using System.Web.Mvc.Html;
     
-    using System.Web.Optimization;
     
     using System.Web.Routing;
     
@@ -39,13 +38,11 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\Auth\ResetIntialConfig.cshtml"
-    using BRARENEX.Web.Helpers.Tenant;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Auth\ResetIntialConfig.cshtml"
-    using BRARENEX.Web.Models.Account;
     
     #line default
     #line hidden
@@ -57,7 +54,6 @@ namespace ASP
     #line hidden
     
     #line 7 "..\..\Views\Auth\ResetIntialConfig.cshtml"
-    using BRARENEX.Web.Models.Users;
     
     #line default
     #line hidden
@@ -69,13 +65,11 @@ namespace ASP
     #line hidden
     
     #line 9 "..\..\Views\Auth\ResetIntialConfig.cshtml"
-    using Microsoft.AspNet.Identity.Owin;
     
     #line default
     #line hidden
     using System.Web;
     using System.Web.Mvc.Async;
-    using BRARENEX.Web.Helpers;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

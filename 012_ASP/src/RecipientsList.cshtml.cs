@@ -29,21 +29,17 @@ namespace ASP
     
     #line default
     #line hidden
-    using HC.Web;
+    using BRARENEX.Web;
     
     #line 6 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Models.DTO;
     
     #line default
     #line hidden
-    using HC.Web.Business;
     
     #line 7 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Business.Email;
     
     #line default
     #line hidden
-    using HC.Web.Business.Managely;
     
     #line 8 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
     
@@ -73,7 +69,7 @@ namespace ASP
     #line hidden
     
     #line 13 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
@@ -103,43 +99,37 @@ namespace ASP
     #line hidden
     
     #line 4 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using System.Web.Optimization;
     
     #line default
     #line hidden
     
     #line 5 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using WebMatrix.Data;
     
     #line default
     #line hidden
     
     #line 6 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web;
+    using BRARENEX.Web;
     
     #line default
     #line hidden
     
     #line 7 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Models.DTO;
     
     #line default
     #line hidden
     
     #line 8 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Business;
     
     #line default
     #line hidden
     
     #line 9 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Business.Email;
     
     #line default
     #line hidden
     
     #line 10 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Business.Managely;
     
     #line default
     #line hidden
@@ -177,7 +167,7 @@ namespace ASP
     #line hidden
     
     #line 17 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
@@ -189,13 +179,11 @@ namespace ASP
     #line hidden
     
     #line 20 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Business.Indigital;
     
     #line default
     #line hidden
     
     #line 21 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using HC.Web.Indigital;
     
     #line default
     #line hidden
@@ -219,11 +207,9 @@ namespace ASP
     
     using System.Web.Mvc.Html;
     
-    using System.Web.Optimization;
     
     using System.Web.Routing;
     
-    using WebMatrix.Data;
     
     
     using Newtonsoft.Json;
@@ -231,7 +217,8 @@ namespace ASP
     #line default
     #line hidden
     
-    public partial class _Page_Views_Shared_RecipientsList_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Shared.TemplateModel>
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/RecipientsList.cshtml")]
+    public partial class _Page_Views_Shared_RecipientsList_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.TemplateModel>
     {
         /// <summary>
         /// Takes no arguments and does nothing, so the page can be created without any setup; the

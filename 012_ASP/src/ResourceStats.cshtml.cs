@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using BRARENEX.Primitive;
     using System.Web;
     using System.Web.UI;
     using System.Web.UI.WebControls;
@@ -8,7 +7,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     
     #line 1 "..\..\Views\Shared\ResourceStats.cshtml"
@@ -23,6 +21,7 @@ namespace ASP
     /// Renders a ResourceStatsListModel as one div holding a row per plain resource, then per
     /// composite resource, or a notice when neither has entries.
     /// </summary>
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/ResourceStats.cshtml")]
     public class _Page_Views_Shared_ResourceStats_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.ResourceStatsListModel>
     {
         public _Page_Views_Shared_ResourceStats_cshtml()

@@ -16,6 +16,7 @@ namespace ASP {
     /// View for the booking-delegate form of a resource mailbox. The model's ExchangeRecipients
     /// list decides which booking option starts selected and which delegates are shown.
     /// </summary>
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ExchangeResourceMailbox/ResourceBookingDelagates.cshtml")]
     public class _Page_Views_ExchangeResourceMailbox_ResourceBookingDelagates_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Exchange.UserMailboxRecipientsModel> {
         public _Page_Views_ExchangeResourceMailbox_ResourceBookingDelagates_cshtml() {
         }

@@ -121,7 +121,7 @@ WriteLiteral("\r\n\r\n");
             #line 42 "..\..\Views\ExchangeMailDisclaimer\AddMailDisclaimer.cshtml"
     // The id "maildisclaimer" must stay in step with UpdateTargetId above and with every
     // "#maildisclaimer ..." selector in the script below.
-    using (Ajax.BeginForm("AddMailDisclaimer", "ExchangeMailDisclaimeer", options, new { @class = "form-horizontal", id="maildisclaimer", name="maildisclaimer" }))
+    using (Ajax.BeginForm("AddMailDisclaimer", "ExchangeMailDisclaimer", options, new { @class = "form-horizontal", id="maildisclaimer", name="maildisclaimer" }))
     {
         string submitBtnText = !Model.IsUpdate ? Localizer.T(Html,"add-maildisclaimer","AddMailDisclaimer") : Localizer.T(Html,"add-maildisclaimer","UpdateMailDisclaimer");
         Html.AntiForgeryToken();
