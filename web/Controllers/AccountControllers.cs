@@ -3,7 +3,9 @@ namespace BRARENEX.Web.Controllers
     using System;
     using System.IO;
     using System.Linq;
+    using System.Net.Configuration;
     using System.Net.Mail;
+    using System.Web.Configuration;
     using System.Web.Mvc;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Data;
@@ -83,15 +85,17 @@ namespace BRARENEX.Web.Controllers
         /// <summary>Mails the user their new password through the SMTP settings in Web.config.</summary>
         private void SendPassword(PanelUser user)
         {
-            using (var client = new SmtpClient())
+            var settings = (SmtpSection)WebConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            using (var client = new SmtpClient { DeliveryMethod = settings.DeliveryMethod })
             {
-                if (client.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory && !Path.IsPathRooted(client.PickupDirectoryLocation))
+                if (settings.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
                 {
-                    client.PickupDirectoryLocation = Server.MapPath("~/" + client.PickupDirectoryLocation);
+                    var folder = settings.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                    client.PickupDirectoryLocation = Path.IsPathRooted(folder) ? folder : Server.MapPath("~/" + folder);
                     Directory.CreateDirectory(client.PickupDirectoryLocation);
                 }
-                client.Send(new MailMessage { To = { user.Email }, Subject = T("change-password", "NewPasswordSubject"),
-                    Body = string.Format(T("change-password", "NewPasswordBody"), user.UserName, user.Password) });
+                client.Send(new MailMessage(settings.From, user.Email, T("change-password", "NewPasswordSubject"),
+                    string.Format(T("change-password", "NewPasswordBody"), user.UserName, user.Password)));
             }
         }
 

@@ -96,11 +96,11 @@ namespace BRARENEX.Web.Controllers
             {
                 return ViewWithStatus("AddMailDisclaimer", model, false, FirstError());
             }
-            ExchangeMailDisclaimerModel disclaimer;
+            var isUpdate = model.IsUpdate;
+            var disclaimer = isUpdate ? Store.MailDisclaimers.First(d => d.DisclaimerId == model.DisclaimerId) : model;
             lock (PanelStore.Sync)
             {
-                disclaimer = model.IsUpdate ? Store.MailDisclaimers.First(d => d.DisclaimerId == model.DisclaimerId) : model;
-                if (!model.IsUpdate)
+                if (!isUpdate)
                 {
                     disclaimer.DisclaimerId = Store.MailDisclaimers.Select(d => d.DisclaimerId).DefaultIfEmpty().Max() + 1;
                     disclaimer.IsUpdate = true;
@@ -112,7 +112,7 @@ namespace BRARENEX.Web.Controllers
                 disclaimer.FallbackAction = model.FallbackAction;
                 disclaimer.Location = model.Location;
             }
-            return ViewWithStatus("AddMailDisclaimer", disclaimer, true, T("add-maildisclaimer", model.IsUpdate ? "DisclaimerUpdated" : "DisclaimerAdded"));
+            return ViewWithStatus("AddMailDisclaimer", disclaimer, true, T("add-maildisclaimer", isUpdate ? "DisclaimerUpdated" : "DisclaimerAdded"));
         }
     }
 

@@ -91,6 +91,7 @@ namespace BRARENEX.Web.Controllers
             lock (PanelStore.Sync)
             {
                 Store.SharePointRoles.RemoveAll(r => r.ServerId == model.ServerId && r.RoleId == model.RoleId);
+                model.ServerIPAddress = null;
                 Store.SharePointRoles.Add(model);
             }
             return Result(true, T("sharepoint-server", "SettingsSaved"));
