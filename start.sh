@@ -24,6 +24,10 @@ http {
     server {
         listen 127.0.0.1:$port;
         root $web;
+        # As IIS does, bin and App_Data are never served.
+        location ~* ^/(bin|App_Data)/ {
+            return 404;
+        }
         location ~ ^/(Content|Scripts|node_modules)/ {
             try_files \$uri =404;
         }

@@ -101,7 +101,6 @@ public class AccountTests(PanelFixture panel)
     [Fact]
     public void PostsWithoutTheAntiForgeryTokenAreRefused()
     {
-        var response = panel.As("admin").Get("Setting/PasswordResetPolicy");
         var request = new HttpRequestMessage(HttpMethod.Post, panel.BaseUri + "Setting/PasswordResetPolicy") { Content = new FormUrlEncodedContent(new Dictionary<string, string> { { "PasswordResetPeriod", "15" } }) };
         Assert.False(new HttpClient().Send(request).IsSuccessStatusCode);
     }

@@ -172,11 +172,12 @@ namespace BRARENEX.Web.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult DefaultCResourceSettings([Bind(Prefix = "DefalutCRIds[]")] string[] defaultIds)
         {
+            defaultIds = defaultIds ?? new string[0];
             lock (PanelStore.Sync)
             {
                 var rows = Store.CompositeResources.OrderBy(r => r.RoleDisplayIndex).ThenBy(cr => cr.CRDisplayIndex)
                     .GroupBy(cr => new { cr.CategoryName, cr.PrimaryResource }).ToList();
-                for (var i = 0; i < rows.Count && i < (defaultIds ?? new string[0]).Length; i++)
+                for (var i = 0; i < rows.Count && i < defaultIds.Length; i++)
                 {
                     foreach (var resource in rows[i])
                     {
