@@ -8,7 +8,7 @@ namespace Panel.Tests;
 public class ListTests(PanelFixture panel)
 {
     /// <summary>The text of a column's cells, row by row.</summary>
-    public static string[] Column(string grid, string column) =>
+    private static string[] Column(string grid, string column) =>
         Regex.Matches(grid, $"data-col=\"{column}\">(.*?)</td>", RegexOptions.Singleline).Select(m => Regex.Replace(m.Groups[1].Value, "<[^>]+>", "").Trim()).ToArray();
 
     [Fact]
