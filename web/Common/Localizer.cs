@@ -23,6 +23,12 @@ namespace BRARENEX.Web.Common
         /// <summary>A text in the panel's language.</summary>
         public static string T(this HtmlHelper html, string section, string key)
         {
+            return Text(section, key);
+        }
+
+        /// <summary>A text in the panel's language, where there is no HtmlHelper.</summary>
+        public static string Text(string section, string key)
+        {
             return Text(PanelStore.Current.Settings.DefaultLanguageId, section, key);
         }
 

@@ -4,7 +4,6 @@ namespace ASP
     using System.Web;
     using System.Web.Mvc;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Data;
 
     /// <summary>
     /// The markup pieces that the views share, as an App_Code helper file would give them.
@@ -37,7 +36,7 @@ namespace ASP
         {
             return MvcHtmlString.Create(string.Format(
                 "<div class=\"form-group\"><div class=\"col-sm-8 col-sm-offset-4\"><button type=\"button\" class=\"btn btn-white btn-xs\" onclick=\"Common.GeneratePassword('{0}', '{1}', '{2}', this);\"><i class=\"fa fa-key\"></i>&nbsp;{3}</button> <code class=\"generated-password\"></code></div></div>",
-                formId, passwordField, confirmField, HttpUtility.HtmlEncode(Localizer.Text(PanelStore.Current.Settings.DefaultLanguageId, "add-user", "GeneratePassword"))));
+                formId, passwordField, confirmField, HttpUtility.HtmlEncode(Localizer.Text("add-user", "GeneratePassword"))));
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace BRARENEX.Web.Controllers
     {
         private UserMailboxRecipientsModel Delegates(ExgMailbox mailbox)
         {
-            var organization = Store.Organizations.First(o => o.OrganizationId == mailbox.OrganizationId);
+            var organization = FindOrganization(mailbox.OrganizationId);
             return new UserMailboxRecipientsModel { MailboxId = mailbox.MailboxId, OrganizationMSOLId = organization.OrganizationMSOLId,
                 ExchangeRecipients = mailbox.BookingDelegates.Select(address => new ExchangeRecipient { EmailAddress = address,
                     DisplayName = Store.Mailboxes.FirstOrDefault(m => m.EmailAddress == address)?.DisplayName ?? address }).ToList() };
@@ -85,7 +85,7 @@ namespace BRARENEX.Web.Controllers
                 disclaimer.IsUpdate = true;
                 return View(disclaimer);
             }
-            return View(new ExchangeMailDisclaimerModel { OrganizationId = organizationId, DisplayName = Store.Organizations.First(o => o.OrganizationId == organizationId).Name });
+            return View(new ExchangeMailDisclaimerModel { OrganizationId = organizationId, DisplayName = FindOrganization(organizationId).Name });
         }
 
         /// <summary>Adds the disclaimer, or updates it; its sender and recipient stay as they were added.</summary>

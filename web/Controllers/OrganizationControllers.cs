@@ -13,15 +13,10 @@ namespace BRARENEX.Web.Controllers
 
     public class OrganizationsController : PanelController
     {
-        private Organization Find(int organizationId)
-        {
-            return Store.Organizations.First(o => o.OrganizationId == organizationId);
-        }
-
         /// <summary>In the organization's language and template when one is given.</summary>
         public ActionResult DefaultRegConfig(int? orId)
         {
-            var organization = orId.HasValue ? Find(orId.Value) : null;
+            var organization = orId.HasValue ? FindOrganization(orId.Value) : null;
             return View(new ProfileDefaultModel { OrId = orId, OrganizationName = organization?.Name,
                 LngId = organization?.LanguageId ?? Store.Settings.DefaultLanguageId });
         }
@@ -53,7 +48,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult DefaultSubOU(int organizationId)
         {
-            return View(SubOUs(Find(organizationId)));
+            return View(SubOUs(FindOrganization(organizationId)));
         }
 
         /// <summary>Saves the chosen sub-OUs; the organization's own OU, which each field shows by default, saves none.</summary>
@@ -61,7 +56,7 @@ namespace BRARENEX.Web.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult DefaultSubOU(ProfileDefaultModel model)
         {
-            var organization = Find(model.OrganizationId);
+            var organization = FindOrganization(model.OrganizationId);
             var placeholder = "OU=" + organization.Name;
             lock (PanelStore.Sync)
             {
@@ -75,7 +70,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The organization's child OUs in the directory; every OU for organization 0.</summary>
         public ActionResult GetChildOus(int organizationId)
         {
-            var ous = DirectoryService.GetChildOus(organizationId == 0 ? null : Find(organizationId).Name);
+            var ous = DirectoryService.GetChildOus(organizationId == 0 ? null : FindOrganization(organizationId).Name);
             return Json(ous.Select(ou => new { Value = ou, DisplayName = ou }), JsonRequestBehavior.AllowGet);
         }
     }
@@ -84,7 +79,7 @@ namespace BRARENEX.Web.Controllers
     {
         public ActionResult ListMailboxes(int organizationId, int? mailboxId = null, int page = 1, int? pageSize = null, string sortBy = null, string sortOrder = null)
         {
-            var organization = Store.Organizations.First(o => o.OrganizationId == organizationId);
+            var organization = FindOrganization(organizationId);
             var mailboxes = Store.Mailboxes.Where(m => m.OrganizationId == organizationId && (mailboxId == null || m.MailboxId == mailboxId)).ToList();
             mailboxes.ForEach(m => m.OrganizationName = organization.Name);
             var model = Paged(new ExgMailboxesModel(), page, pageSize, sortBy, sortOrder);

@@ -13,7 +13,12 @@ namespace BRARENEX.Web.Controllers
 
         protected string T(string section, string key)
         {
-            return Localizer.Text(Store.Settings.DefaultLanguageId, section, key);
+            return Localizer.Text(section, key);
+        }
+
+        protected Organization FindOrganization(int organizationId)
+        {
+            return Store.Organizations.First(o => o.OrganizationId == organizationId);
         }
 
         /// <summary>The first validation message of the posted model.</summary>
