@@ -68,18 +68,23 @@ public class ResourceTests(PanelFixture panel)
     }
 
     [Fact]
-    public void ControlServerOperationsShowAssignmentsAndRecordATriggeredRun()
+    public void ControlServerPageHoldsTheServerAndItsOperationsAndRecordsATriggeredRun()
     {
         var admin = panel.As("admin");
-        var second = admin.Page("ControlServer/ManageGeneralOperationPartial?controlServerId=2", true);
+        var second = admin.Page("ControlServer?controlServerId=2");
+        Assert.Contains("<input id=\"ControlServerId\" name=\"ControlServerId\" type=\"hidden\" value=\"2\" />", second);
         Assert.Contains("<span style=\"color: red;\" >&nbsp;&nbsp;(Already Assigned)</span>", second);
         Assert.Contains("<option value=\"720\">12 hours</option>", second);
-        var first = admin.Page("ControlServer/ManageGeneralOperationPartial?controlServerId=1", true);
+        var first = admin.Page("ControlServer?controlServerId=1");
+        Assert.Contains("<nav class=\"navbar", first);
+        Assert.Contains("value=\"1\"", first);
         Assert.DoesNotContain("style=\"color: red;\" >", first);
         Assert.Contains("<option value=\"30\" >30&nbsp;min</option>", first);
         Assert.Contains("<option value=\"60\" selected=&quot;selected&quot;>1&nbsp;hour</option>", first);
         Assert.Contains("<option value=\"240\" >4&nbsp;hours</option>", first);
         Assert.Contains("style=\"display: none;\"", first);
+        Assert.Contains(".AddButtonsDiv\").Disable();", admin.Page("ControlServer?controlServerId=3"));
+        // The view's script asks these relative to the page: /ControlServer/...
         Assert.Contains("\"IsSuccess\":false", admin.Page("ControlServer/TriggerTask?taskName=BackupMailboxes&controlServerId=2"));
         Assert.Contains("\"IsSuccess\":true", admin.Page("ControlServer/TriggerTask?taskName=BackupMailboxes&controlServerId=1"));
         var status = admin.Page("ControlServer/RefreshStatus?taskName=BackupMailboxes&controlServerId=1&flag=ControlServer_GeneralOperation");

@@ -36,6 +36,12 @@ namespace BRARENEX.Web.Controllers
             return Store.ControlServerOperations.First(o => o.OperationName == taskName && o.ControlServerId == controlServerId);
         }
 
+        /// <summary>The page that hosts the operations partial: its script reads the server from the hidden ControlServerId.</summary>
+        public ActionResult Index(int controlServerId)
+        {
+            return View(controlServerId);
+        }
+
         public ActionResult ManageGeneralOperationPartial(int controlServerId)
         {
             var operations = Store.ControlServerOperations.Where(o => o.ControlServerId == controlServerId).ToList();

@@ -172,6 +172,12 @@ var ExgMailboxManager = {
     }
 };
 
+// Disables the inputs and buttons inside the elements it is called on.
+$.fn.Disable = function () {
+    this.find(':input').prop('disabled', true);
+    return this;
+};
+
 $(document).on('click', '.items-parent .item-cross', function () {
     $(this).closest('li').remove();
 });
