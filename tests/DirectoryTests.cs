@@ -39,7 +39,9 @@ public class DirectoryTests(PanelFixture panel)
         Assert.Contains("dc2.panel.local", admin.Page("ActiveDirectory/GetActiveDirectoryDomainControllers"));
         Assert.Contains("\"isConnected\":\"true\"", admin.Page("ExchangeServer/CheckAdConnectivity?domainController=dc1.panel.local&dcAdminLogin=PANEL%5CAdministrator&dcPassword=Directory%231"));
         Assert.Contains("\"isConnected\":\"false\",\"ErrorCode\":\"InvalidCredentials\"", admin.Page("ExchangeServer/CheckAdConnectivity?domainController=dc1.panel.local&dcAdminLogin=PANEL%5CAdministrator&dcPassword=wrong"));
-        Assert.Contains("password is wrong", admin.Page("ServerRoles/RenderResultMessage?success=false&errorCode=InvalidCredentials&closeDialog=false&hideMsg=true", true));
+        var reason = admin.Get("ServerRoles/RenderResultMessage?success=false&errorCode=InvalidCredentials&closeDialog=false&hideMsg=true", true);
+        Assert.Contains("javascript", reason.Content.Headers.ContentType.MediaType);
+        Assert.StartsWith("Layout.ShowMainStatusMsg(false, \"The domain admin or password is wrong.\");", reason.Content.ReadAsStringAsync().Result);
         var saved = admin.Post("ServerRoles/SaveSharepointSettings", null, ("serverId", "3"), ("roleId", "1"), ("SelectedSharePointServerType", "SharePoint2016"),
             ("DefaultWebApp", "https://sites.panel.local/"), ("WebApplicationName", "Hosting Sites"), ("IsHAModeEnabled", "true"), ("IsHAModeEnabled", "false"),
             ("HAServerIPAddressesList", "192.0.2.21,192.0.2.22"), ("ServerIPAddress", ""), ("DomainController", "dc1.panel.local,dc2.panel.local"), ("DomainController", ""),

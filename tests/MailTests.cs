@@ -43,14 +43,17 @@ public class MailTests(PanelFixture panel)
     public void BookingDelegatesAreStoredAndAllSendersClearsThem()
     {
         var admin = panel.As("admin");
-        var form = admin.Page("ExchangeResourceMailbox/ResourceBookingDelagates?mailboxId=3", true);
+        var form = admin.Page("ExchangeResourceMailbox/ResourceBookingDelagates?mailboxId=3");
+        Assert.Matches("<div id=\"addupdateexgmailboxcontainer\">\\s*<div id=\"sonb\">", form);
         Assert.Contains("id=\"IsAllSender\" value=\"true\" checked", form);
         Assert.Contains("adele@contoso.example", admin.Page("ExgMailbox/GetMbxUsers?mailboxId=3"));
         Assert.DoesNotContain("diego", admin.Page("ExgMailbox/GetMbxUsers?mailboxId=3"));
         var saved = admin.Post("ExchangeResourceMailbox/SaveResourceBookingDelagates", null, ("MailboxId", "3"), ("IsAllDelegates", "true"),
             ("RecipientsAddresses", "adele@contoso.example"), ("RecipientsAddresses", "isaiah@contoso.example"));
-        Assert.Contains("alert-success", saved);
+        Assert.Contains("The booking delegates have been saved.", saved);
         Assert.Contains("<p>Adele Vance (adele@contoso.example)</p>", saved);
+        Assert.DoesNotContain("<div id=\"addupdateexgmailboxcontainer\">", saved);
+        Assert.Contains("id=\"bookindelgatesUpdate\"", saved);
         form = admin.Page("ExchangeResourceMailbox/ResourceBookingDelagates?mailboxId=3", true);
         Assert.Contains("id=\"IsAllDelegates\" value=\"true\" checked", form);
         Assert.Contains("value=\"isaiah@contoso.example\" id=\"RecipientsAddresses\"", form);

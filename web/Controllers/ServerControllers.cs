@@ -7,8 +7,8 @@ namespace BRARENEX.Web.Controllers
     using BRARENEX.Web.Data;
     using BRARENEX.Web.Models.ControlServer;
     using BRARENEX.Web.Models.ServerRoles;
-    using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Website;
+    using Newtonsoft.Json;
     using Stubs;
 
     public class WebsitesController : PanelController
@@ -103,9 +103,19 @@ namespace BRARENEX.Web.Controllers
             return Result(true, T("sharepoint-server", "SettingsSaved"));
         }
 
+        /// <summary>A script that shows the error code's text as the status message; the view's $.get runs it.</summary>
         public ActionResult RenderResultMessage(bool success, string errorCode, bool closeDialog = false, bool hideMsg = false)
         {
-            return PartialView("Status", new ErrorMsgModel { IsSuccess = success, ErrorDesc = T("error-codes", errorCode ?? "") });
+            var script = string.Format("Layout.ShowMainStatusMsg({0}, {1});", success ? "true" : "false", JsonConvert.SerializeObject(T("error-codes", errorCode ?? "")));
+            if (hideMsg)
+            {
+                script += "setTimeout(function () { $('#MainStatusMsg').hide(); }, 5000);";
+            }
+            if (closeDialog)
+            {
+                script += "Layout.CloseModelDialog();";
+            }
+            return JavaScript(script);
         }
     }
 
