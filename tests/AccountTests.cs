@@ -25,6 +25,10 @@ public class AccountTests(PanelFixture panel)
         Assert.Contains("User.ShowChangePassword(3, 'False', 'True', 'False', 3);", panel.As("bob").Page("Home/Index"));
         Assert.DoesNotContain("User.ShowChangePassword", panel.As("carol").Page(""));
         Assert.DoesNotContain("ShowExpiredLicenseServers", panel.As("carol").Page(""));
+        // An admin's expired password comes first; the licence list waits for its dialog (Servers.ShowExpiredLicenseServers).
+        var grace = panel.As("grace").Page("");
+        Assert.Contains("User.ShowChangePassword(8, 'True', 'False', 'True', 0);", grace);
+        Assert.Contains("Servers.ShowExpiredLicenseServers();", grace);
     }
 
     [Fact]
@@ -96,6 +100,12 @@ public class AccountTests(PanelFixture panel)
         var signIn = browser.Get("Auth/Index");
         Assert.Equal("/", signIn.Headers.Location.OriginalString);
         Assert.Contains("PanelSignIn=host", string.Join(";", signIn.Headers.GetValues("Set-Cookie")));
+        // Change password (J2): the host admin has no e-mail address, so nothing is offered or mailed.
+        var admin = panel.As("admin");
+        var form = admin.Page("User/ChangePassword?userId=9", true);
+        Assert.Contains("value=\"host\"", form);
+        Assert.DoesNotContain("SendNewPwd", form);
+        Assert.Contains("alert-success", admin.Post("User/ChangePassword", null, ("UserId", "9"), ("UserName", "host"), ("Password", "Host#New-2026"), ("ConfirmPassword", "Host#New-2026"), ("SendNewPwd", "true")));
     }
 
     [Fact]

@@ -86,5 +86,8 @@ public class MailTests(PanelFixture panel)
         Assert.Contains("value=\"Append\" checked", form);
         Assert.Contains("data-selvalue=\"ExternalPartner\" disabled", form);
         Assert.Contains("Update Mail Disclaimer", form);
+        var refused = admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", null, ("OrganizationId", "2"), ("DisclaimerId", id), ("IsUpdate", "True"), ("DisclaimerText", ""), ("Location", "Append"));
+        Assert.Contains("Enter the disclaimer text.", refused);
+        Assert.Contains("data-selvalue=\"ExternalPartner\" disabled", refused);
     }
 }

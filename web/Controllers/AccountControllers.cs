@@ -50,6 +50,12 @@ namespace BRARENEX.Web.Controllers
             return userId.HasValue && SessionObjects.IsAdminAndGlobalSubadmin ? Store.Users.First(u => u.UserId == userId) : SessionObjects.User;
         }
 
+        /// <summary>The new password may be mailed to another user who has an address.</summary>
+        private bool MayMailPassword(PanelUser user)
+        {
+            return user.UserId != SessionObjects.User.UserId && !string.IsNullOrEmpty(user.Email);
+        }
+
         public ActionResult ChangePassword(int? userId, bool isPasswordExpired = false, bool showWarning = false, bool isShowLicense = false, int warningDays = 0)
         {
             var user = UserToChange(userId);
@@ -57,7 +63,7 @@ namespace BRARENEX.Web.Controllers
             ViewBag.ShowWarning = showWarning;
             ViewBag.IsShowLicense = isShowLicense;
             ViewBag.WarningDays = warningDays;
-            ViewBag.ShowSendEmail = user.UserId != SessionObjects.User.UserId;
+            ViewBag.ShowSendEmail = MayMailPassword(user);
             return View(new UserModel { UserId = user.UserId, UserName = user.UserName });
         }
 
@@ -65,7 +71,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ChangePassword(UserModel model)
         {
             var user = UserToChange(model.UserId);
-            ViewBag.ShowSendEmail = user.UserId != SessionObjects.User.UserId;
+            ViewBag.ShowSendEmail = MayMailPassword(user);
             if (!ModelState.IsValid)
             {
                 return ViewWithStatus("ChangePassword", model, false, FirstError());
@@ -75,7 +81,7 @@ namespace BRARENEX.Web.Controllers
                 user.Password = model.Password;
                 user.PasswordChangedOn = DateTime.Now;
             }
-            if (model.SendNewPwd)
+            if (model.SendNewPwd && MayMailPassword(user))
             {
                 SendPassword(user);
             }

@@ -94,6 +94,13 @@ namespace BRARENEX.Web.Controllers
         {
             if (!ModelState.IsValid)
             {
+                if (model.IsUpdate)
+                {
+                    // The disabled location selects are not posted: show the stored ones.
+                    var stored = Store.MailDisclaimers.First(d => d.DisclaimerId == model.DisclaimerId);
+                    model.SenderLocation = stored.SenderLocation;
+                    model.RecipientLocation = stored.RecipientLocation;
+                }
                 return ViewWithStatus("AddMailDisclaimer", model, false, FirstError());
             }
             var isUpdate = model.IsUpdate;

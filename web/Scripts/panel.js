@@ -102,7 +102,11 @@ var User = {
 };
 
 var Servers = {
+    // Shows the list once: while the dialog holds another screen, when that screen has closed.
     ShowExpiredLicenseServers: function () {
+        var dialog = $('#ModalDialog'), modal = dialog.data('bs.modal');
+        if ($('#DlgBody .expired-licences').length) return;
+        if (modal && modal.isShown) return dialog.off('hidden.bs.modal.licences').one('hidden.bs.modal.licences', Servers.ShowExpiredLicenseServers);
         Layout.OpenDialog(Common.MakeUrl('Servers/ExpiredLicenseServers'));
     }
 };
