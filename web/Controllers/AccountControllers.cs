@@ -71,7 +71,8 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ChangePassword(UserModel model)
         {
             var user = UserToChange(model.UserId);
-            ViewBag.ShowSendEmail = MayMailPassword(user);
+            var mayMail = MayMailPassword(user);
+            ViewBag.ShowSendEmail = mayMail;
             if (!ModelState.IsValid)
             {
                 return ViewWithStatus("ChangePassword", model, false, FirstError());
@@ -81,7 +82,7 @@ namespace BRARENEX.Web.Controllers
                 user.Password = model.Password;
                 user.PasswordChangedOn = DateTime.Now;
             }
-            if (model.SendNewPwd && MayMailPassword(user))
+            if (model.SendNewPwd && mayMail)
             {
                 SendPassword(user);
             }

@@ -92,19 +92,15 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult AddMailDisclaimer(ExchangeMailDisclaimerModel model)
         {
-            if (!ModelState.IsValid)
-            {
-                if (model.IsUpdate)
-                {
-                    // The disabled location selects are not posted: show the stored ones.
-                    var stored = Store.MailDisclaimers.First(d => d.DisclaimerId == model.DisclaimerId);
-                    model.SenderLocation = stored.SenderLocation;
-                    model.RecipientLocation = stored.RecipientLocation;
-                }
-                return ViewWithStatus("AddMailDisclaimer", model, false, FirstError());
-            }
             var isUpdate = model.IsUpdate;
             var disclaimer = isUpdate ? Store.MailDisclaimers.First(d => d.DisclaimerId == model.DisclaimerId) : model;
+            if (!ModelState.IsValid)
+            {
+                // The disabled location selects are not posted: show the stored ones.
+                model.SenderLocation = disclaimer.SenderLocation;
+                model.RecipientLocation = disclaimer.RecipientLocation;
+                return ViewWithStatus("AddMailDisclaimer", model, false, FirstError());
+            }
             lock (PanelStore.Sync)
             {
                 if (!isUpdate)
