@@ -113,6 +113,8 @@ public class AccountTests(PanelFixture panel)
     {
         var request = new HttpRequestMessage(HttpMethod.Post, panel.BaseUri + "Setting/PasswordResetPolicy") { Content = new FormUrlEncodedContent(new Dictionary<string, string> { { "PasswordResetPeriod", "15" } }) };
         Assert.False(new HttpClient().Send(request).IsSuccessStatusCode);
+        request = new HttpRequestMessage(HttpMethod.Post, panel.BaseUri + "ExchangeMailDisclaimer/AddMailDisclaimer") { Content = new FormUrlEncodedContent(new Dictionary<string, string> { { "OrganizationId", "2" }, { "DisclaimerText", "Sent from Fabrikam." } }) };
+        Assert.False(new HttpClient().Send(request).IsSuccessStatusCode);
     }
 
     [Fact]

@@ -69,24 +69,26 @@ public class MailTests(PanelFixture panel)
         var admin = panel.As("admin");
         var form = admin.Page("ExchangeMailDisclaimer/AddMailDisclaimer?organizationId=2", true);
         Assert.Contains("action=\"/ExchangeMailDisclaimer/AddMailDisclaimer", form);
+        Assert.Contains("name=\"__RequestVerificationToken\"", form);
         Assert.Contains("data-url=\"/ExchangeBlockedDomainRule/GetExchangeBlockedDomainRuleRecipientLocation?searchString=exchangediscalimersenderlocation\"", form);
         Assert.Contains("{\"Value\":\"NotInOrganization\",\"DisplayName\":\"Outside the organization\"}", admin.Page("ExchangeBlockedDomainRule/GetExchangeBlockedDomainRuleRecipientLocation?searchString=exchangediscalimersenderlocation"));
         Assert.Equal("[{\"Value\":\"InOrganizationalUnit\",\"DisplayName\":\"Inside the organizational unit\"}]", admin.Page("ExchangeBlockedDomainRule/GetExchangeBlockedDomainRuleRecipientLocation?searchString=exchangediscalimeroutsenderrecipientlocation"));
         Assert.Contains("ExternalPartner", admin.Page("ExchangeBlockedDomainRule/GetExchangeBlockedDomainRuleRecipientLocation?searchString="));
-        var empty = admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", null, ("OrganizationId", "2"), ("DisclaimerId", "0"), ("IsUpdate", "False"), ("DisclaimerText", ""));
+        const string token = "ExchangeMailDisclaimer/AddMailDisclaimer?organizationId=2";
+        var empty = admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", token, ("OrganizationId", "2"), ("DisclaimerId", "0"), ("IsUpdate", "False"), ("DisclaimerText", ""));
         Assert.Contains("Enter the disclaimer text.", empty);
-        var added = admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", null, ("OrganizationId", "2"), ("DisclaimerId", "0"), ("IsUpdate", "False"), ("DisplayName", "Fabrikam IOU_EP Disclaimer"),
+        var added = admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", token, ("OrganizationId", "2"), ("DisclaimerId", "0"), ("IsUpdate", "False"), ("DisplayName", "Fabrikam IOU_EP Disclaimer"),
             ("SenderLocation", "InOrganizationalUnit"), ("RecipientLocation", "ExternalPartner"), ("FallbackAction", "Reject"), ("DisclaimerText", "Sent from Fabrikam."), ("Location", "Prepend"));
         Assert.Contains("The mail disclaimer has been added.", added);
         var id = System.Text.RegularExpressions.Regex.Match(added, "id=\"DisclaimerId\" name=\"DisclaimerId\" value=\"(\\d+)\"").Groups[1].Value;
-        admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", null, ("OrganizationId", "2"), ("DisclaimerId", id), ("IsUpdate", "True"), ("DisplayName", "Fabrikam IOU_EP Disclaimer"),
+        admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", token, ("OrganizationId", "2"), ("DisclaimerId", id), ("IsUpdate", "True"), ("DisplayName", "Fabrikam IOU_EP Disclaimer"),
             ("FallbackAction", "Wrap"), ("DisclaimerText", "Sent from Fabrikam, updated."), ("Location", "Append"));
         form = admin.Page($"ExchangeMailDisclaimer/AddMailDisclaimer?organizationId=2&disclaimerId={id}", true);
         Assert.Contains("Sent from Fabrikam, updated.", form);
         Assert.Contains("value=\"Append\" checked", form);
         Assert.Contains("data-selvalue=\"ExternalPartner\" disabled", form);
         Assert.Contains("Update Mail Disclaimer", form);
-        var refused = admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", null, ("OrganizationId", "2"), ("DisclaimerId", id), ("IsUpdate", "True"), ("DisclaimerText", ""), ("Location", "Append"));
+        var refused = admin.Post("ExchangeMailDisclaimer/AddMailDisclaimer", token, ("OrganizationId", "2"), ("DisclaimerId", id), ("IsUpdate", "True"), ("DisclaimerText", ""), ("Location", "Append"));
         Assert.Contains("Enter the disclaimer text.", refused);
         Assert.Contains("data-selvalue=\"ExternalPartner\" disabled", refused);
     }

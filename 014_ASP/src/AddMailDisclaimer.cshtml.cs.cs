@@ -124,7 +124,7 @@ WriteLiteral("\r\n\r\n");
     using (Ajax.BeginForm("AddMailDisclaimer", "ExchangeMailDisclaimer", options, new { @class = "form-horizontal", id="maildisclaimer", name="maildisclaimer" }))
     {
         string submitBtnText = !Model.IsUpdate ? Localizer.T(Html,"add-maildisclaimer","AddMailDisclaimer") : Localizer.T(Html,"add-maildisclaimer","UpdateMailDisclaimer");
-        Html.AntiForgeryToken();
+        Write(Html.AntiForgeryToken());
     
 
 #line default
@@ -583,7 +583,7 @@ WriteLiteral("<script");
 
 WriteLiteral(" type=\"text/javascript\"");
 
-WriteLiteral(">\r\n    $.validator.unobtrusive.parse('#journalrule');\r\n    //function ToggleState() {\r\n    //    if ($(\'#IsJournalRulePermission\').is(\':checked\') == true) {\r\n    //        $(\'#permissionusers\').show();\r\n    //    } else {\r\n    //        $(\'#permissionusers\').hide();\r\n    //    }\r\n    //}\r\n\r\n    //ToggleState();\r\n\r\n    if (\'");
+WriteLiteral(">\r\n    $.validator.unobtrusive.parse('#maildisclaimer');\r\n    //function ToggleState() {\r\n    //    if ($(\'#IsJournalRulePermission\').is(\':checked\') == true) {\r\n    //        $(\'#permissionusers\').show();\r\n    //    } else {\r\n    //        $(\'#permissionusers\').hide();\r\n    //    }\r\n    //}\r\n\r\n    //ToggleState();\r\n\r\n    if (\'");
 
             
             #line 130 "..\..\Views\ExchangeMailDisclaimer\AddMailDisclaimer.cshtml"

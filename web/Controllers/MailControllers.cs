@@ -90,6 +90,7 @@ namespace BRARENEX.Web.Controllers
 
         /// <summary>Adds the disclaimer, or updates it; its sender and recipient stay as they were added.</summary>
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult AddMailDisclaimer(ExchangeMailDisclaimerModel model)
         {
             var isUpdate = model.IsUpdate;
