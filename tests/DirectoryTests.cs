@@ -10,7 +10,10 @@ public class DirectoryTests(PanelFixture panel)
     public void DefaultSubOUsSaveTheChosenPathsAndResetToTheOrganization()
     {
         var admin = panel.As("admin");
-        Assert.Contains("value=\"OU=Contoso\"", admin.Page("Organizations/DefaultSubOU?organizationId=1", true));
+        var initial = admin.Page("Organizations/DefaultSubOU?organizationId=1", true);
+        Assert.Contains("value=\"OU=Contoso\"", initial);
+        // A browser posts the chosen paths: the fields are read-only, not disabled.
+        Assert.DoesNotContain("disabled", initial);
         var ous = admin.Page("Organizations/GetChildOus?organizationId=1");
         Assert.Contains("OU=Mailboxes,OU=Contoso,OU=Hosting,DC=panel,DC=local", ous);
         Assert.DoesNotContain("Fabrikam", ous);

@@ -19,6 +19,7 @@ public class ListTests(PanelFixture panel)
         var fabrikam = admin.Page("Organizations/ListObjectDetails?organizationId=2", true);
         Assert.Equal(new[] { "Allow list", "Block list" }, Column(fabrikam, "ModeName"));
         Assert.Contains("src=\"/Content/images/disabled.png\"", fabrikam);
+        Assert.Contains("No mode found.", admin.Page("Organizations/ListObjectDetails?organizationId=3", true));
         Assert.Contains("\"IsSuccess\":true", admin.Post("Organizations/ToggleListObjectMode", null, ("organizationId", "2"), ("modeName", "Allow list")));
         var row = admin.Page("Organizations/ListObjectDetails?organizationId=2&refreshRow=true&modeName=Allow+list", true);
         Assert.StartsWith("<tr", row.Trim());

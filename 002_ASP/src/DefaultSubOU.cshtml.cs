@@ -170,7 +170,7 @@ WriteLiteral("                    ");
 
             
             #line 51 "..\..\Views\Organizations\DefaultSubOU.cshtml"
-               Write(Html.TextBox("MailboxDefaultSubOUPath", mailboxDefaultSubOuPlaceHolder, new {@class = "form-control mandatory ", disabled = "true", style = "background-color: #fff; float: left"}));
+               Write(Html.TextBox("MailboxDefaultSubOUPath", mailboxDefaultSubOuPlaceHolder, new {@class = "form-control mandatory ", @readonly = "readonly", style = "background-color: #fff; float: left"}));
 
             
             #line default
@@ -240,7 +240,7 @@ WriteLiteral("                    ");
 
             
             #line 60 "..\..\Views\Organizations\DefaultSubOU.cshtml"
-               Write(Html.TextBox("MailContactDefaultSubOUPath", mailContactDefaultSubOuPlaceHolder, new {@class = "form-control mandatory ", disabled = "true", style = "background-color: #fff; float: left"}));
+               Write(Html.TextBox("MailContactDefaultSubOUPath", mailContactDefaultSubOuPlaceHolder, new {@class = "form-control mandatory ", @readonly = "readonly", style = "background-color: #fff; float: left"}));
 
             
             #line default
@@ -310,7 +310,7 @@ WriteLiteral("                    ");
 
             
             #line 69 "..\..\Views\Organizations\DefaultSubOU.cshtml"
-               Write(Html.TextBox("GroupDefaultSubOUPath", groupDefaultSubOuPlaceHolder, new {@class = "form-control mandatory ", disabled = "true", style = "background-color: #fff; float: left"}));
+               Write(Html.TextBox("GroupDefaultSubOUPath", groupDefaultSubOuPlaceHolder, new {@class = "form-control mandatory ", @readonly = "readonly", style = "background-color: #fff; float: left"}));
 
             
             #line default

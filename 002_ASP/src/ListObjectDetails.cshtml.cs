@@ -75,7 +75,7 @@ Write(Html.Partial(listObjectAction, new GridModel
     },
     Data = new List<object>(Model.ListObjectDetails),
     PostbackUrl =
-        Url.Action("ListObjectDetails", "Organizations", new { organizationId = Model.ListObjectDetails.FirstOrDefault().OrganizationId }),
+        Url.Action("ListObjectDetails", "Organizations", new { organizationId = Model.ListObjectDetails.Select(d => d.OrganizationId).FirstOrDefault() }),
     NoRecordMessage = Localizer.T(Html,"list-object", "NoRecordFound"),
     Pages =
         new GridPages

@@ -185,9 +185,3 @@ $.fn.Disable = function () {
 $(document).on('click', '.items-parent .item-cross', function () {
     $(this).closest('li').remove();
 });
-
-// A browse field is rendered disabled so that it is not typed into; it is posted all the same.
-// This runs before the Ajax form reads the form's fields.
-document.addEventListener('submit', function (e) {
-    $(e.target).find('.browse-container :input:disabled').prop('disabled', false);
-}, true);
