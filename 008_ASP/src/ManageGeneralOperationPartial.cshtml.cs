@@ -478,7 +478,7 @@ WriteLiteral("].Interval\">\r\n");
 
                                             var intervalHours = interValValue / 60;
 
-                                            if ((intervalHours == 1 || intervalHours > 1) && interValValue >= 60)
+                                            if ((intervalHours == 1 || intervalHours > 1) && interValValue % 60 == 0)
                                             {
                                                     if (intervalHours == 1)
                                                     {
