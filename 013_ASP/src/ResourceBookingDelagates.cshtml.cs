@@ -29,8 +29,8 @@ namespace ASP {
             
             #line 4 "..\..\ExchangeResourceMailbox\ResourceBookingDelagates.cshtml"
   
-    // Written into the Select Delegates button tag. It is never set to anything but empty here, so
-    // the button always renders enabled, even when the all-senders option starts selected.
+    // Written into the Select Delegates button tag: the button starts disabled when the
+    // all-senders option starts selected, as choosing that option disables it.
     string disabled ="";
     string AllSender="";
     string AllDelegates ="";
@@ -40,6 +40,7 @@ namespace ASP {
     if(Model.ExchangeRecipients.Count == 0)
     {
         AllSender = "checked";
+        disabled = "disabled";
     }
     else
     {
@@ -508,8 +509,8 @@ WriteLiteral("</button>\r\n            </div>\r\n        </div>\r\n");
 // validation has not yet bound to the new form. The click handlers act as a pair. Choosing all
 // senders disables every input in the delegate section. Disabled inputs are not posted, so no
 // RecipientsAddresses are sent with that choice. Choosing delegates enables the section again.
-// Neither handler runs on page load, so the section starts enabled even when all senders is
-// preselected.
+// Neither handler runs on page load: when all senders is preselected, the Select Delegates
+// button is rendered disabled instead.
 WriteLiteral("</div>\r\n<script>\r\n    $.validator.unobtrusive.parse(\'#bookindelgatesUpdate\');\r\n    \r\n    $(\'" +
 "#bookindelgatesUpdate #IsAllSender[type=radio]\').click(function (e) {\r\n  " +
 "      var radioValue = $(this).is(\":checked\");\r\n        if (radioValue) {\r" +
