@@ -1,17 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Web;
-using System.Web.Helpers;
-using System.Web.Mvc;
-using System.Web.Mvc.Ajax;
-using System.Web.Mvc.Html;
-using System.Web.Routing;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.WebPages;
-using BRARENEX.Web.Common;
-using BRARENEX.Web.Models.Exchange;
-
 namespace ASP
 {
     using System;

@@ -1,7 +1,3 @@
-namespace ASP
-{
-    using BRARENEX.Web.Models.Skype;
-}
 #pragma warning disable 1591
 
 namespace ASP

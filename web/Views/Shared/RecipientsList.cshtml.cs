@@ -109,7 +109,6 @@ namespace ASP
     #line hidden
     
     #line 6 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using BRARENEX.Web;
     
     #line default
     #line hidden
@@ -145,7 +144,6 @@ namespace ASP
     #line hidden
     
     #line 13 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using System.Data.SqlClient;
     
     #line default
     #line hidden
@@ -161,13 +159,11 @@ namespace ASP
     #line hidden
     
     #line 16 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using Newtonsoft.Json;
     
     #line default
     #line hidden
     
     #line 17 "C:\projects\ExamplePush\HC.Web\Views\Shared\RecipientsList.cshtml"
-    using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
@@ -188,31 +184,8 @@ namespace ASP
     #line default
     #line hidden
     
-    
-    
-    
-    using System.Web;
-    
-    using System.Web.Security;
-    
-    using System.Web.UI;
-    
     using System.Web.UI.WebControls;
-    
-    using System.Web.WebPages;
-    
-    using System.Web.Mvc;
-    
     using System.Web.Mvc.Ajax;
-    
-    using System.Web.Mvc.Html;
-    
-    
-    using System.Web.Routing;
-    
-    
-    
-    using Newtonsoft.Json;
 
     #line default
     #line hidden
