@@ -29,9 +29,9 @@ namespace ASP
   
     // Convert.ToBoolean returns false for a missing query value, so a plain request renders the
     // full grid. Any text other than "true" or "false" (case ignored) throws FormatException.
-    var isAddNew = Convert.ToBoolean(Request.QueryString["refreshRow"]);
+    var refreshRow = Convert.ToBoolean(Request.QueryString["refreshRow"]);
     var gridType="";
-    if (isAddNew)
+    if (refreshRow)
     {
         // When only a refreshed row is wanted, just the first record goes to the partial through
         // ViewBag.OneRow, and the "GridColumns" partial renders it.

@@ -137,11 +137,11 @@ WriteLiteral("\r\n\r\n                        </th>\r\n\r\n                    <
                     {
                         string disableTag = "";
                         var hideCheck = "hidden='hidden'";
-                        var optionsprinted = "";
+                        var rowDisplay = "";
 
                         if(Model.ControlServersConfiguredOperation[i].IsHidden)
                         {
-                            optionsprinted = "none";
+                            rowDisplay = "none";
                         }
 
                         if (Model.ControlServersConfiguredOperation[i].IsAssignToAnyServer && !Model.ControlServersConfiguredOperation[i].IsConfigured)
@@ -169,7 +169,7 @@ WriteLiteral(" style=\"display: ");
 
             
             #line 62 "F:\SVNProjects\ixroBex\HubCentral\Views\ControlServer\ManageGeneralOperationPartial.cshtml"
-                                                   Write(optionsprinted);
+                                                   Write(rowDisplay);
 
             
             #line default

@@ -19,7 +19,7 @@ namespace ASP {
             
             #line 2 "..\..\Views\EmailTemplate\ConfigureMultiSelectList.cshtml"
   
-    AjaxOptions aop = new AjaxOptions
+    AjaxOptions ajaxOptions = new AjaxOptions
     {
         HttpMethod = "Post",
         InsertionMode = InsertionMode.Replace,        
@@ -126,7 +126,7 @@ namespace ASP {
             #line hidden
             
             #line 91 "..\..\Views\EmailTemplate\ConfigureMultiSelectList.cshtml"
-                 using (Ajax.BeginForm("SaveAdvanceMailSettings", "EmailTemplate", aop, new { @class = "form-horizontal", @id = "AdvanceMailSettings", name = "AdvanceMailSettings" }))
+                 using (Ajax.BeginForm("SaveAdvanceMailSettings", "EmailTemplate", ajaxOptions, new { @class = "form-horizontal", @id = "AdvanceMailSettings", name = "AdvanceMailSettings" }))
                 {
                     
 
@@ -340,7 +340,7 @@ namespace ASP {
             
             #line default
             #line hidden
-            WriteLiteral("\');\r\n        //alert(selectedItems.length);\r\n        //ShowAllSelectedItems();\r\n    });\r\n\r\n    function IfExistThenRemove(id) {\r\n\r\n        var combo = id.split(\":\")[1];\r\n        var shareval = (combo.split(\"|\")[1]);\r\n        var iitemid = (combo.split(\"|\")[0]);\r\n        for (var i = 0; i < selectedItems.length; i++) {\r\n            if (selectedItems[i].split(\":\")[1].split(\"|\")[0] == iitemid) {\r\n                if (selectedItems[i].split(\":\")[1].split(\"|\")[1] != shareval) {\r\n                    document.getElementById(selectedItems[i]).remove();\r\n                    selectedItems.splice(selectedItems.lastIndexOf(selectedItems[i]), 1);\r\n                }\r\n            }\r\n        }\r\n    }\r\n</script>\r\n\r\n");
+            WriteLiteral("\');\r\n        //alert(selectedItems.length);\r\n        //ShowAllSelectedItems();\r\n    });\r\n\r\n    function IfExistThenRemove(id) {\r\n\r\n        var combo = id.split(\":\")[1];\r\n        var shareval = (combo.split(\"|\")[1]);\r\n        var itemId = (combo.split(\"|\")[0]);\r\n        for (var i = 0; i < selectedItems.length; i++) {\r\n            if (selectedItems[i].split(\":\")[1].split(\"|\")[0] == itemId) {\r\n                if (selectedItems[i].split(\":\")[1].split(\"|\")[1] != shareval) {\r\n                    document.getElementById(selectedItems[i]).remove();\r\n                    selectedItems.splice(selectedItems.lastIndexOf(selectedItems[i]), 1);\r\n                }\r\n            }\r\n        }\r\n    }\r\n</script>\r\n\r\n");
         }
     }
 }

@@ -59,7 +59,7 @@ namespace ASP
     Model.BredCrums = new List<string>{ Localizer.T(Html,"add-maildisclaimer","ManageMailDisclaimer"),!Model.IsUpdate? Localizer.T(Html,"add-maildisclaimer","AddMailDisclaimer") : Localizer.T(Html,"add-maildisclaimer","UpdateMailDisclaimer")};
     // In update mode both location comboboxes are disabled. The sender/recipient pair of an
     // existing rule cannot change here; only the text, subject, fallback action and location can.
-    var IsOrgRequestSteward = Model.IsUpdate;
+    var disableLocations = Model.IsUpdate;
     string IsAppend = "";
     string IsPrepend = "";
 
@@ -271,7 +271,7 @@ WriteLiteral("            ");
                Url = Url.Action("GetExchangeBlockedDomainRuleRecipientLocation", "ExchangeBlockedDomainRule", new { searchString = "exchangediscalimersenderlocation" }),
                SelValue = Model.SenderLocation,
                OnChange = "LoadRecipientLocation();SetName();",
-               IsDisabled = IsOrgRequestSteward
+               IsDisabled = disableLocations
            }));
 
 #line default
@@ -315,7 +315,7 @@ WriteLiteral("            ");
                Url = Url.Action("GetExchangeBlockedDomainRuleRecipientLocation", "ExchangeBlockedDomainRule", new { searchString = Model.SenderLocation }),
                SelValue = Model.RecipientLocation,
                OnChange = "SetName();",
-               IsDisabled = IsOrgRequestSteward
+               IsDisabled = disableLocations
            }));
 
 #line default

@@ -18,7 +18,7 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
         // The form posts by Ajax and the response replaces the inner HTML of the element with id
         // ChangePassword, the wrapper written just below. The loading indicator is switched on
         // when the request begins and off when it completes.
-        System.Web.Mvc.Ajax.AjaxOptions acg = new System.Web.Mvc.Ajax.AjaxOptions() {
+        System.Web.Mvc.Ajax.AjaxOptions ajaxOptions = new System.Web.Mvc.Ajax.AjaxOptions() {
             HttpMethod = "Post", 
             InsertionMode = System.Web.Mvc.Ajax.InsertionMode.Replace, 
             UpdateTargetId = "ChangePassword", 
@@ -29,7 +29,7 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
         WriteAttribute("id", System.Tuple.Create(" id=\"", 698), System.Tuple.Create("\"", 712)
         , System.Tuple.Create(System.Tuple.Create("", 703), System.Tuple.Create<System.Object, System.Int32>("ChangePassword", 703), false));
         WriteLiteral(">\r\n\r\n");
-        using (Ajax.BeginForm("ChangePassword", "User", acg, new {
+        using (Ajax.BeginForm("ChangePassword", "User", ajaxOptions, new {
             @class = "form-horizontal", 
             autocomplete = "changepassword", 
             id = "changepassword"
