@@ -88,8 +88,6 @@ namespace ASP
         }
         public override void Execute()
         {
-
-ViewBag.ErrorStr = ViewBag.ErrorStr;
             
             #line 13 "..\..\Views\Auth\ResetIntialConfig.cshtml"
   

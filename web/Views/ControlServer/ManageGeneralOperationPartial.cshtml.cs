@@ -124,7 +124,6 @@ WriteLiteral("\r\n\r\n                        </th>\r\n\r\n                    <
 
             
             #line 43 "F:\SVNProjects\ixroBex\HubCentral\Views\ControlServer\ManageGeneralOperationPartial.cshtml"
-                     var assignedToAnyServer = 0;
 
             
             #line default
@@ -148,7 +147,6 @@ WriteLiteral("\r\n\r\n                        </th>\r\n\r\n                    <
                         {
                             disableTag = "disabled=disabled";
                             hideCheck = "";
-                            assignedToAnyServer = assignedToAnyServer + 1;
                         }
 
             
@@ -478,7 +476,7 @@ WriteLiteral("].Interval\">\r\n");
 
                                             var intervalHours = interValValue / 60;
 
-                                            if ((intervalHours == 1 || intervalHours > 1) && interValValue % 60 == 0)
+                                            if (intervalHours >= 1 && interValValue % 60 == 0)
                                             {
                                                     if (intervalHours == 1)
                                                     {

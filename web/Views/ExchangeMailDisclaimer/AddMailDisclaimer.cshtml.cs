@@ -588,7 +588,7 @@ WriteLiteral("\') {\r\n        $(\"#maildisclaimer #FallbackAction\").val(\'");
 
 #line default
 #line hidden
-WriteLiteral("\');\r\n    }\r\n    async function SetName() {\r\n        let orgName = $(\"#maildisclaimer #SenderLocation\").val();\r\n        var senderLoc = $(\"#maildisclaimer #SenderLocation\").val();\r\n        var recLoc = $(\"#maildisclaimer #RecipientLocation\").val();\r\n        debugger\r\n        var name = await GetDiscalimerName(\'");
+WriteLiteral("\');\r\n    }\r\n    async function SetName() {\r\n        var senderLoc = $(\"#maildisclaimer #SenderLocation\").val();\r\n        var recLoc = $(\"#maildisclaimer #RecipientLocation\").val();\r\n        var name = await GetDiscalimerName(\'");
 
             
             #line 137 "..\..\Views\ExchangeMailDisclaimer\AddMailDisclaimer.cshtml"

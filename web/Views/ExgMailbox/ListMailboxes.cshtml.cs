@@ -51,7 +51,7 @@ namespace ASP
     {
         view = Model.CurrentPage > 1 ? "GridRows" : "Grid";
     }
-    int OrganizationId = (int)ViewBag.OrganizationId;
+    int OrganizationId = ViewBag.OrganizationId;
 
 #line default
 #line hidden

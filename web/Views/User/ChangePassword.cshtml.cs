@@ -76,7 +76,6 @@ public class _Page_Views_User_ChangePassword_cshtml : System.Web.Mvc.WebViewPage
                 WriteLiteral("&nbsp;\r\n                </div>\r\n            </div>\r\n");
             }
             WriteLiteral("        <br />\r\n");
-            BRARENEX.Web.Common.Localizer.T(Html, "change-password", "ChangePassword");
             // UserId and UserName travel as hidden fields so the Ajax post knows which account to
             // update; the login name row only displays the name.
             Write(Html.HiddenFor(m => m.UserId));

@@ -43,11 +43,11 @@ namespace ASP {
 
 #line 9 "..\..\Views\Websites\Applications.cshtml"
       
-        string _APIBasePath = (string)ViewBag.APIBasePath;
-        string _PanelBasePath = (string)ViewBag.PanelBasePath;
-        bool isSiteproConfigure = (bool)ViewBag.IsSiteproConfigure;
-        bool isSoftaculousConfigure = (bool)ViewBag.IsSoftaculousConfigure;
-        bool isHCCandIAppsConfigure = (bool)ViewBag.IsHCCandIAppsConfigure;
+        string _APIBasePath = ViewBag.APIBasePath;
+        string _PanelBasePath = ViewBag.PanelBasePath;
+        bool isSiteproConfigure = ViewBag.IsSiteproConfigure;
+        bool isSoftaculousConfigure = ViewBag.IsSoftaculousConfigure;
+        bool isHCCandIAppsConfigure = ViewBag.IsHCCandIAppsConfigure;
 
     
             WriteLiteral("\r\n\r\n");
