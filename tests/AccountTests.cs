@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Panel.Tests;
 
-/// <summary>Dashboard (J1), change password (J2), reset initial config (J14), loading label (J15), password policy (J20).</summary>
+/// <summary>Dashboard, change password, reset initial config, loading label, password policy.</summary>
 [Collection("panel")]
 public class AccountTests(PanelFixture panel)
 {
@@ -100,7 +100,7 @@ public class AccountTests(PanelFixture panel)
         var signIn = browser.Get("Auth/Index");
         Assert.Equal("/", signIn.Headers.Location.OriginalString);
         Assert.Contains("PanelSignIn=host", string.Join(";", signIn.Headers.GetValues("Set-Cookie")));
-        // Change password (J2): the host admin has no e-mail address, so nothing is offered or mailed.
+        // Change password: the host admin has no e-mail address, so nothing is offered or mailed.
         var admin = panel.As("admin");
         var form = admin.Page("User/ChangePassword?userId=9", true);
         Assert.Contains("value=\"host\"", form);

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Panel.Tests;
 
-/// <summary>Default sub-OUs (J5) and SharePoint role settings (J13), over the directory and SharePoint stand-ins.</summary>
+/// <summary>Default sub-OUs and SharePoint role settings, over the directory and SharePoint stand-ins.</summary>
 [Collection("panel")]
 public class DirectoryTests(PanelFixture panel)
 {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Panel.Tests;
 
-/// <summary>The grid partials and the list screens: list-object modes (J4), mailboxes (J6), composite resources (J8).</summary>
+/// <summary>The grid partials and the list screens: list-object modes, mailboxes, composite resources.</summary>
 [Collection("panel")]
 public class ListTests(PanelFixture panel)
 {

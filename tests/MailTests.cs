@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Panel.Tests;
 
-/// <summary>Advance mail settings (J10), template recipients (J17), booking delegates (J18), mail disclaimer (J19).</summary>
+/// <summary>Advance mail settings, template recipients, booking delegates, mail disclaimer.</summary>
 [Collection("panel")]
 public class MailTests(PanelFixture panel)
 {

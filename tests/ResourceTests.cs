@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Panel.Tests;
 
-/// <summary>Registration config (J3), plan details with resource stats (J7, J16), default composite resources (J9), website applications (J11), control-server operations (J12).</summary>
+/// <summary>Registration config, plan details with resource stats, default composite resources, website applications, control-server operations.</summary>
 [Collection("panel")]
 public class ResourceTests(PanelFixture panel)
 {
