@@ -119,10 +119,10 @@ WriteLiteral("\r\n                        </tr>\r\n                    </thead>\
             #line 45 "..\..\Views\CResource\DefaultCResourceSettings.cshtml"
                            // Each group becomes one table row: one primary resource within one
                            // category.
-                           foreach (var key in records)
+                           foreach (var row in records)
                            {
-                               var primaryResource = key.Key.PrimaryResource;
-                               var category=key.Key.CategoryName;
+                               var primaryResource = row.Key.PrimaryResource;
+                               var category=row.Key.CategoryName;
                                // Matches are taken again from the unsorted source list, so options
                                // follow source order, not display index. The query is deferred and
                                // runs once for the caption and once for the options.
@@ -138,7 +138,7 @@ WriteLiteral("                                        ");
 
             
             #line 52 "..\..\Views\CResource\DefaultCResourceSettings.cshtml"
-                                   Write(key.Key.PrimaryResource);
+                                   Write(row.Key.PrimaryResource);
 
             
             #line default
